@@ -22,7 +22,7 @@ namespace evvozo.works
 		/// prints its own label to show which one ran. The hour count is ignored and 888 is always
 		/// returned.
 		/// </summary>
-		public virtual double CalculatePayment (int hourseWorked)
+		public virtual double CalculatePayment (int hoursWorked)
 		{
 			Console.WriteLine ("Teacher.CalculatePay");
 			return 888;
@@ -39,7 +39,7 @@ namespace evvozo.works
 		{
 		}
 
-		public override double CalculatePayment (int hourseWorked)
+		public override double CalculatePayment (int hoursWorked)
 		{
 			Console.WriteLine ("FullTimeTeacher.CalculatePay");
 			return 888;
@@ -57,7 +57,7 @@ namespace evvozo.works
 		{
 		}
 
-		public override double CalculatePayment (int hourseWorked)
+		public override double CalculatePayment (int hoursWorked)
 		{
 			Console.WriteLine ("HalfTimeTeacher.CalculatePay");
 			return 888;
@@ -75,7 +75,7 @@ namespace evvozo.works
 		{
 		}
 
-		public override double CalculatePayment (int hourseWorked)
+		public override double CalculatePayment (int hoursWorked)
 		{
 			Console.WriteLine ("PartTimeTeacher.CalculatePay");
 			return 888;
